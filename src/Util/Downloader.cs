@@ -1,0 +1,9 @@
+using CustomInstaller.Logger;
+
+namespace CustomInstaller.Util
+{
+    public class Downloader
+    {
+        
+    }
+}
