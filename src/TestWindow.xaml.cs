@@ -57,7 +57,7 @@ namespace CustomInstaller
         [DllImport("user32.dll", EntryPoint = "SetWindowLongPtr", CharSet = CharSet.Auto)]
         public static extern IntPtr SetWindowLongPtr64(HandleRef hWnd, int nIndex, int dwNewLong);
         [DllImport("user32.dll", EntryPoint = "GetWindowLongA", SetLastError = true)]
-        public static extern long GetWindowLong(IntPtr hWnd, int nIndex);
+        public static extern int GetWindowLong(IntPtr hWnd, int nIndex);
         /// <summary>
         /// Returns running processes whose name exactly matches one of the given names and that
         /// have a main window. Names are matched without the ".exe" suffix, as Process.ProcessName
