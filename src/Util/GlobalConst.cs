@@ -3,7 +3,7 @@ namespace CustomInstaller.Util
     /// <summary>
     /// Product identity and server addresses used by the installer.
     /// </summary>
-    public class GloablConst
+    public class GlobalConst
     {
         public const string CHANNEL = "shuziyuangong-rpa";
         public const string ProductId = "ShuziyuangongRpa";
