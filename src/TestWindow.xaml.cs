@@ -63,7 +63,7 @@ namespace CustomInstaller
         /// have a main window. Names are matched without the ".exe" suffix, as Process.ProcessName
         /// reports them. With no names the result is always empty.
         /// </summary>
-        public static System.Diagnostics.Process[] getWechatProgress(params string[] names)
+        public static System.Diagnostics.Process[] GetWechatProcesses(params string[] names)
         {
             var allProcesses = System.Diagnostics.Process.GetProcesses();
             // HasExited and MainWindowHandle can throw for processes that cannot be opened. The
