@@ -68,11 +68,10 @@ namespace CustomInstaller
             var allProcesses = System.Diagnostics.Process.GetProcesses();
             // HasExited and MainWindowHandle can throw for processes that cannot be opened. The
             // filter does not catch this.
-            var processes = allProcesses.Where(p =>
+            return allProcesses.Where(p =>
                 names.Contains(p.ProcessName) &&
                 !p.HasExited &&
-                p.MainWindowHandle != IntPtr.Zero);
-            return processes.ToArray();
+                p.MainWindowHandle != IntPtr.Zero).ToArray();
         }
 
         /// <summary>
