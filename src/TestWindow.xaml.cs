@@ -88,7 +88,7 @@ namespace CustomInstaller
         }
         public TestWindow()
         {
-            Logger.Logger.Info($"初始化组件");
+            Logger.Logger.Info("初始化组件");
             InitializeComponent();
         }
 
